@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
 

@@ -18,6 +18,7 @@ namespace Briscola
 
         private void OKBtn_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.OK; // ends ShowDialog: under Mono, Dispose alone leaves Form1 disabled
             this.Dispose();
         }
     }
