@@ -110,7 +110,7 @@ namespace Briscola.Tests
                 Thread.Sleep(2000); // the deal
                 Xdotool("windowactivate --sync " + finestra);
                 Xdotool("key ctrl+v");
-                Xdotool("windowactivate --sync " + Finestre(2)[1]);
+                Xdotool("windowactivate --sync " + Array.Find(Finestre(2), id => id != finestra));
                 Xdotool("key Return");
                 Finestre(1);
                 Xdotool("windowactivate --sync " + finestra);
