@@ -53,10 +53,10 @@ namespace Briscola
         public void SetSeme(int i)
         {
             // Values outside 1 to 40 leave seme unchanged.
-            if (i > 0 && i <= 10) { seme = 'B'; return; }
-            if (i > 10 && i <= 20) { seme = 'S'; return; }
+            if (i > 0 && i <= 10) { seme = 'D'; return; }
+            if (i > 10 && i <= 20) { seme = 'B'; return; }
             if (i > 20 && i <= 30) { seme = 'C'; return; }
-            if (i > 30 && i <= 40) { seme = 'D'; return; }
+            if (i > 30 && i <= 40) { seme = 'S'; return; }
         }
         public char GetSeme()
         {

@@ -69,7 +69,7 @@ namespace Briscola
 	        ConfigFileName = AppPath + "\\briscolaConfig.ini";
                  
     	    if (System.IO.File.Exists(ConfigFileName)) {
-    		    string[] lines = null;
+    		    string[] lines = new string[0];
 		        try {
     		        lines = System.IO.File.ReadAllLines(ConfigFileName, System.Text.Encoding.UTF8);
     		    } catch {
@@ -270,7 +270,7 @@ namespace Briscola
             if (b)
                 ++Globals.contaCarte[1]; // Obiettivo contare 10 briscole
 
-            if (nomeCarta == "1M")
+            if (nomeCarta == "1B")
                 Globals.contaCarte[3] = 1;
             if (nomeCarta == "1S")
                 Globals.contaCarte[4] = 1;
@@ -279,7 +279,7 @@ namespace Briscola
             if (nomeCarta == "1D")
                 Globals.contaCarte[6] = 1;
 
-            if (nomeCarta == "3M")
+            if (nomeCarta == "3B")
                 Globals.contaCarte[7] = 1;
             if (nomeCarta == "3S")
                 Globals.contaCarte[8] = 1;
@@ -288,7 +288,7 @@ namespace Briscola
             if (nomeCarta == "3D")
                 Globals.contaCarte[10] = 1;
 
-            if (nomeCarta == "10M")
+            if (nomeCarta == "10B")
                 Globals.contaCarte[11] = 1;
             if (nomeCarta == "10S")
                 Globals.contaCarte[12] = 1;
@@ -297,7 +297,7 @@ namespace Briscola
             if (nomeCarta == "10D")
                 Globals.contaCarte[14] = 1;
 
-            if (nomeCarta == "9M")
+            if (nomeCarta == "9B")
                 Globals.contaCarte[15] = 1;
             if (nomeCarta == "9S")
                 Globals.contaCarte[16] = 1;
@@ -306,7 +306,7 @@ namespace Briscola
             if (nomeCarta == "9D")
                 Globals.contaCarte[18] = 1;
 
-            if (nomeCarta == "8M")
+            if (nomeCarta == "8B")
                 Globals.contaCarte[19] = 1;
             if (nomeCarta == "8S")
                 Globals.contaCarte[20] = 1;
@@ -415,7 +415,7 @@ namespace Briscola
                 Console.WriteLine("giocata una briscola\n");
                 loadAndPlayClip("Giocata briscola");
             }
-            GestisciConta(cartagio.GetNomeCarta(), cartagio.GetBriscola());
+            GestisciConta(cartagio.GetTipoCarta() + "" + cartagio.GetSeme(), cartagio.GetBriscola());
 
             if (diritto_giocare == IS_PLAYER)
             {
@@ -452,7 +452,7 @@ namespace Briscola
                     loadAndPlayClip("Giocata briscola");
                 }
 
-                GestisciConta(manoPC[indicepc].GetNomeCarta(), manoPC[indicepc].GetBriscola());
+                GestisciConta(manoPC[indicepc].GetTipoCarta() + "" + manoPC[indicepc].GetSeme(), manoPC[indicepc].GetBriscola());
             }
 
             diritto_giocare = chiPrende(cartagio, scelta);
@@ -508,7 +508,7 @@ namespace Briscola
                 loadAndPlayClip("Giocata briscola");
             }
 
-            GestisciConta(manoPC[indicepc].GetNomeCarta(), manoPC[indicepc].GetBriscola());
+            GestisciConta(manoPC[indicepc].GetTipoCarta() + "" + manoPC[indicepc].GetSeme(), manoPC[indicepc].GetBriscola());
             PlayGio();
         }
 
@@ -677,7 +677,7 @@ namespace Briscola
                 MazzoPb.BorderStyle = BriscolaPb.BorderStyle = BorderStyle.Fixed3D;
             }
 
-            if (mazzo.Count > 0)
+            if (mazzo.Count > 0 || (fase == 17 && ris == IS_PLAYER))
             {
                 loadAndPlayClip("Hai pescato " + manoGio[scelta].GetNomeCarta());
             }
@@ -1046,14 +1046,18 @@ namespace Briscola
             // From there we can just say goodbye. :-)
             loadAndPlayClip("Esci dal gioco");
 
-    		using (StreamWriter sw = new StreamWriter(ConfigFileName))
-            {
-                try {
-    			    sw.WriteLine(INI_SILENT + "=" + silentCB.Checked);
-    			    sw.WriteLine(INI_SKIPINTRO + "=" + skipIntroCB.Checked);
-                } catch {
-                    // Nothing to do
+            try {
+    		    using (StreamWriter sw = new StreamWriter(ConfigFileName))
+                {
+                    try {
+    			        sw.WriteLine(INI_SILENT + "=" + silentCB.Checked);
+    			        sw.WriteLine(INI_SKIPINTRO + "=" + skipIntroCB.Checked);
+                    } catch {
+                        // Nothing to do
+                    }
                 }
+            } catch {
+                // Nothing to do
             }
             Environment.Exit(0);
         }

@@ -71,6 +71,9 @@ namespace Briscola.Tests
                     break; // the game ends once the 120 points are taken, maybe before the last cards
             }
             Assert.Equal(120, t.Punti("PuntiGiocatoreLbl") + t.Punti("PuntiPClbl"));
+            // every card worth points is played, and counted: aces, threes, tens, nines and eights
+            for (int i = 3; i <= 22; i++)
+                Assert.Equal(1, Globals.contaCarte[i]);
         }
 
         [Fact]
@@ -120,6 +123,21 @@ namespace Briscola.Tests
                 wm.Kill();
             }
             Assert.Equal(new[] { "SILENT=True", "SKIPINTRO=False" }, File.ReadAllLines(ini));
+            File.Delete(ini);
+
+            // the settings file links to a folder that is gone: it can be neither read nor written,
+            // and the game still starts and quits cleanly
+            Process.Start("ln", "-s /nonexistent/briscolaConfig.ini \"" + ini + "\"").WaitForExit();
+            using (Process wm = Process.Start("openbox"))
+            using (Process gioco = Process.Start(info))
+            {
+                Assert.False(gioco.WaitForExit(3000)); // the deal
+                Xdotool("windowactivate --sync " + Finestre(1)[0]);
+                Xdotool("key ctrl+q");
+                Assert.True(gioco.WaitForExit(30000));
+                Assert.Equal(0, gioco.ExitCode);
+                wm.Kill();
+            }
             File.Delete(ini);
         }
 
