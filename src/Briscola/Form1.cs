@@ -780,7 +780,7 @@ namespace Briscola
         {
             int num;
 
-            if (keyData == (Keys.ShiftKey | Keys.LButton | Keys.Control)) // Control
+            if (keyData == (Keys.ControlKey | Keys.Control)) // Control
             {
                 if (isStoppable)
                     stopPlaying = true;
@@ -848,15 +848,15 @@ namespace Briscola
             } else {
     			num = (int)keyData;
     		    if ((int)keyData >= (int)Keys.NumPad1 && (int)keyData <= (int)Keys.NumPad3)
-    			    num = num - 48;
+    			    num = num - (int)Keys.NumPad0 + (int)Keys.D0;
 
     		    if (num >= (int)Keys.D1 && num <= (int)Keys.D3) {
-    			    PictureBox pb =  (PictureBox) this.Controls.Find("PlayerPb" + (num-48), true)[0];
+    			    PictureBox pb =  (PictureBox) this.Controls.Find("PlayerPb" + (num - (int)Keys.D0), true)[0];
     			    if (pb.Image == null) {
     				    showError();
     				    return true;
     			    }
-    			    CalcPlayer(num - 49, pb);
+    			    CalcPlayer(num - (int)Keys.D1, pb);
     		    }
 
                 return true;
