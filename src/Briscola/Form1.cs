@@ -141,12 +141,11 @@ namespace Briscola
                     FormaMazzo(elenco, mazzo);
                     graf.mostraMazzo(MazzoPb, "Mazzo");
 
-                    Carta cartaPeres = mazzo[0];
                     briscolaSulTavolo = mazzo[0];
                     Console.WriteLine("Briscola sul tavolo");
 
-                    alg.print_carta_estesa(cartaPeres.GetNomeCarta());
-                    graf.mostraBriscola(BriscolaPb, cartaPeres.GetNomeImg());
+                    alg.print_carta_estesa(briscolaSulTavolo.GetNomeCarta());
+                    graf.mostraBriscola(BriscolaPb, briscolaSulTavolo.GetNomeImg());
                     for (int i = 0; i < 27 ; ++i)
                         Globals.contaCarte[i] = 0;
 
@@ -178,7 +177,7 @@ namespace Briscola
                     }
 
                     Globals.contaCarte[0] = 6; // carte distribuite
-                    loadAndPlayClip("Briscola sul tavolo " + cartaPeres.GetNomeCarta());
+                    loadAndPlayClip("Briscola sul tavolo " + briscolaSulTavolo.GetNomeCarta());
                     sayYourCards(false);
 
                     if (diritto_giocare == IS_PLAYER)
@@ -349,7 +348,6 @@ namespace Briscola
 
             int indice1, indice2;
 
-            int a=0;    // temporary variable to save number of a card
             for (int i = 0; i < 40; ++i)
                 elenco_numeri[i] = i + 1; // original set of cards 1..40
 
@@ -370,8 +368,7 @@ namespace Briscola
 
             // saving ranzate cards in temporary vector
             foreach (int a2 in elenco_numeri) {
-                a = a2;
-                m.Add(a);
+                m.Add(a2);
             }
         }
         
@@ -515,7 +512,6 @@ namespace Briscola
         private int chiPrende(Carta cartagio, int scelta)
         {
             int ris =0;
-            int indice=0;
 
             // Who wins the card
             if (diritto_giocare == IS_PLAYER)
@@ -565,7 +561,6 @@ namespace Briscola
                 alg.print_carta_estesa(manoPC[indicepc].GetNomeCarta());
                 Console.WriteLine("Le carte sul tavolo sono tue!");
                 puntiGio = puntiGio + cartagio.GetPuntiCarta() + manoPC[indicepc].GetPuntiCarta();
-                indice = IS_PLAYER;
                 if (mazzo.Count > 0)
                 {
                     // Player pescaggio
@@ -601,8 +596,6 @@ namespace Briscola
             }
             else // pc wins
             {
-                indice = IS_PC;
-
                 Console.WriteLine("Ricordo le carte appena giocate:");
 
                 alg.print_carta_estesa(manoPC[indicepc].GetNomeCarta());
@@ -647,11 +640,6 @@ namespace Briscola
                 pcIsPlayed[i] = manoPC[i].GetGiocata();
             }
             graf.mostramanoPC(pcPbs, pcIsPlayed);
-
-            string cards= "Prende ";
-            cards += ris == 1 ? "Giocatore" : "PC";
-            cards+="\nPunti giocatore:" + puntiGio;
-            cards+= "\nPunti PC:" + puntiPC;
 
             PuntiGiocatoreLbl.Text = "Punti Giocatore: " + puntiGio;
             PuntiPClbl.Text = "Punti PC: " + puntiPC;
@@ -735,7 +723,7 @@ namespace Briscola
                 {
                     messageForm mf = new messageForm(0);
                     DialogResult risultato = mf.ShowDialog();
-                    skipIntroCB.Checked = risultato == DialogResult.No ? true : false;
+                    skipIntroCB.Checked = risultato == DialogResult.No;
                 }
             }
             mainLoop(STATO_NEWGAME);
@@ -891,7 +879,7 @@ namespace Briscola
             } else {
                 string sVersion = this.Text + " di Mario Rossi e Paolo Bianchi. versione ";
                 Version v;
-                v = v = Assembly.GetEntryAssembly().GetName().Version; //file version
+                v = Assembly.GetEntryAssembly().GetName().Version; //file version
                 sVersion += v.Major + "punto";
                 sVersion += v.Minor;
                 loadAndPlayClip(sVersion);
@@ -901,7 +889,7 @@ namespace Briscola
         private void visualVersion()
         {
             versionForm vf = new versionForm();
-            DialogResult risultato = vf.ShowDialog();
+            vf.ShowDialog();
         }
         private void myHelp()
         {
@@ -930,7 +918,7 @@ namespace Briscola
         private void visualHelp()
         {
             messageForm mf = new messageForm(1);
-            DialogResult risultato = mf.ShowDialog();
+            mf.ShowDialog();
         }
 
         private void showError() {
