@@ -251,67 +251,67 @@ namespace Briscola
             }
             m1.Clear(); // Now m1, original list 1 to 40, is empty
         }
-        private void GestisciConta(String nomeCarta, bool b)
+        private void GestisciConta(String codiceCarta, bool b)
         {
-            if (nomeCarta[nomeCarta.Length - 1] == 'B') // Bastoni
+            if (codiceCarta[codiceCarta.Length - 1] == 'B') // Bastoni
                 ++Globals.contaCarte[23];
 
-            if (nomeCarta[nomeCarta.Length - 1] == 'S') // Spade
+            if (codiceCarta[codiceCarta.Length - 1] == 'S') // Spade
                 ++Globals.contaCarte[24];
 
-            if (nomeCarta[nomeCarta.Length - 1] == 'C') // Coppe
+            if (codiceCarta[codiceCarta.Length - 1] == 'C') // Coppe
                 ++Globals.contaCarte[25];
 
-            if (nomeCarta[nomeCarta.Length - 1] == 'D') // Denari
+            if (codiceCarta[codiceCarta.Length - 1] == 'D') // Denari
                 ++Globals.contaCarte[26];
 
             ++Globals.contaCarte[0]; // Obiettivo contare tutte le carte 
             if (b)
                 ++Globals.contaCarte[1]; // Obiettivo contare 10 briscole
 
-            if (nomeCarta == "1B")
+            if (codiceCarta == "1B")
                 Globals.contaCarte[3] = 1;
-            if (nomeCarta == "1S")
+            if (codiceCarta == "1S")
                 Globals.contaCarte[4] = 1;
-            if (nomeCarta == "1C")
+            if (codiceCarta == "1C")
                 Globals.contaCarte[5] = 1;
-            if (nomeCarta == "1D")
+            if (codiceCarta == "1D")
                 Globals.contaCarte[6] = 1;
 
-            if (nomeCarta == "3B")
+            if (codiceCarta == "3B")
                 Globals.contaCarte[7] = 1;
-            if (nomeCarta == "3S")
+            if (codiceCarta == "3S")
                 Globals.contaCarte[8] = 1;
-            if (nomeCarta == "3C")
+            if (codiceCarta == "3C")
                 Globals.contaCarte[9] = 1;
-            if (nomeCarta == "3D")
+            if (codiceCarta == "3D")
                 Globals.contaCarte[10] = 1;
 
-            if (nomeCarta == "10B")
+            if (codiceCarta == "10B")
                 Globals.contaCarte[11] = 1;
-            if (nomeCarta == "10S")
+            if (codiceCarta == "10S")
                 Globals.contaCarte[12] = 1;
-            if (nomeCarta == "10C")
+            if (codiceCarta == "10C")
                 Globals.contaCarte[13] = 1;
-            if (nomeCarta == "10D")
+            if (codiceCarta == "10D")
                 Globals.contaCarte[14] = 1;
 
-            if (nomeCarta == "9B")
+            if (codiceCarta == "9B")
                 Globals.contaCarte[15] = 1;
-            if (nomeCarta == "9S")
+            if (codiceCarta == "9S")
                 Globals.contaCarte[16] = 1;
-            if (nomeCarta == "9C")
+            if (codiceCarta == "9C")
                 Globals.contaCarte[17] = 1;
-            if (nomeCarta == "9D")
+            if (codiceCarta == "9D")
                 Globals.contaCarte[18] = 1;
 
-            if (nomeCarta == "8B")
+            if (codiceCarta == "8B")
                 Globals.contaCarte[19] = 1;
-            if (nomeCarta == "8S")
+            if (codiceCarta == "8S")
                 Globals.contaCarte[20] = 1;
-            if (nomeCarta == "8C")
+            if (codiceCarta == "8C")
                 Globals.contaCarte[21] = 1;
-            if (nomeCarta == "8D")
+            if (codiceCarta == "8D")
                 Globals.contaCarte[22] = 1;
         }
 
@@ -343,7 +343,7 @@ namespace Briscola
         // Method used to randomize cards
         private void MescolaElenco(List<int> m)
         {
-            int[] elenco_numeri = new int[40]; // temporary list containing the set of cards as numbers randomized by a Ranzare function
+            int[] elenco_numeri = new int[40]; // temporary list containing the set of cards as numbers randomized below
             m.Clear();
 
             int indice1, indice2;
@@ -351,7 +351,7 @@ namespace Briscola
             for (int i = 0; i < 40; ++i)
                 elenco_numeri[i] = i + 1; // original set of cards 1..40
 
-            // Let's ranzare!
+            // Let's randomize!
             int rounds = Globals.rand.Next(7,18);
             for (int a1 = 1; a1 <= rounds; ++a1)
             for (int i = 0; i < 40; ++i) {
@@ -364,9 +364,9 @@ namespace Briscola
 
                 Swap(elenco_numeri, indice1, indice2);
             }
-            // End of ranzare
+            // End of randomizing
 
-            // saving ranzate cards in temporary vector
+            // saving randomized cards in temporary vector
             foreach (int a2 in elenco_numeri) {
                 m.Add(a2);
             }
@@ -677,7 +677,7 @@ namespace Briscola
         {
             timerStart.Stop();
             timerStart.Dispose();
-            string bFind = "";
+            string italianVoice = "";
 
             try {
                 foreach(var v in synth.GetInstalledVoices())
@@ -686,7 +686,7 @@ namespace Briscola
                     Console.WriteLine(vi.Name);
                     Console.WriteLine(vi.Culture.Name);
                     if (vi.Culture.Name == "it-IT")
-                        bFind = vi.Name;
+                        italianVoice = vi.Name;
                 }
             } catch {
                 // Here we're catching all exceptions.
@@ -695,14 +695,14 @@ namespace Briscola
                 silentCB.Enabled = false;
             }
 
-            if (bFind == "") {
+            if (italianVoice == "") {
                 playSound("italianSynthNeeded", 6800);
                 silentCB.Checked = true;
                 silentCB.Enabled = false;
             }
 
             try {
-                synth.SelectVoice(bFind);
+                synth.SelectVoice(italianVoice);
                 synth.SetOutputToDefaultAudioDevice();
             } catch {
                 // Nothing to do here.
